@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Z.ExtensionMethods;
+
+namespace Obsalin
+{
+    public partial class FrmOlxBgSetting : Sunny.UI.UIEditForm
+    {
+        private AppSession Session;
+        private bool SdhInit;
+        private System.ComponentModel.IContainer components = null;
+        private Sunny.UI.UITabControl Tab1;
+        private System.Windows.Forms.TabPage TabOptions;
+        private System.Windows.Forms.TabPage TabFilters;
+        private Sunny.UI.UITextBox FilterUrls;
+        private Sunny.UI.UILabel LblFilterUrls;
+        private Sunny.UI.UILabel LblSecond1;
+        private Sunny.UI.UITextBox IntervalListMin;
+        private Sunny.UI.UILabel LblIntervalList;
+        private Sunny.UI.UILabel uiLabel11;
+        private Sunny.UI.UITextBox IntervalListMax;
+        private Sunny.UI.UILabel uiLabel7;
+        private Sunny.UI.UITextBox IntervalNextPageMax;
+        private Sunny.UI.UILabel LblSecond2;
+        private Sunny.UI.UITextBox IntervalNextPageMin;
+        private Sunny.UI.UILabel LblIntervalNextPage;
+        private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UITextBox IntervalDetailMax;
+        private Sunny.UI.UILabel LblSecond3;
+        private Sunny.UI.UITextBox IntervalDetailMin;
+        private Sunny.UI.UILabel LblIntervalDetail;
+        private Sunny.UI.UISymbolButton BtnReset;
+        private Sunny.UI.UITextBox Password;
+        private Sunny.UI.UILabel LblPassword;
+        private Sunny.UI.UITextBox Username;
+        private Sunny.UI.UILabel LblUsername;
+        private Sunny.UI.UILabel LblLogin;
+        private Sunny.UI.UILabel LblInterval;
+        private Sunny.UI.UILabel LblOptions;
+        private Sunny.UI.UICheckBox IsSaveOnlyHasPhone;
+        private Sunny.UI.UILabel FilterPhoneInitialInfo;
+        private Sunny.UI.UITextBox FilterPhoneInitial;
+        private Sunny.UI.UILabel LblPhoneFormat;
+        private Sunny.UI.UILabel LblFilterPhoneInitial;
+        private Sunny.UI.UIComboBox PhoneFormat;
+
+        public FrmOlxBgSetting(AppSession session)
+        {
+            InitializeComponent();
+            this.Session = session;
+
+            this.TabOptions.BackColor = this.BackColor;
+            this.TabFilters.BackColor = this.BackColor;
+
+            App.TranslateForms.Add(this);
+            this.TranslateForm();
+        }
+
+        private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.PhoneFormat = PhoneFormat.Text;
+            if (this.SdhInit) SetFilterPhoneInitial();
+        }
+
+        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        {
+            this.SetCfg(Session.Cfg);
+            this.SdhInit = true;
+            SetFilterPhoneInitial();
+        }
+
+        private void BtnReset_Click(object sender, EventArgs e)
+        {
+            var cfg = new AppSettings();
+            this.SetCfg(cfg);
+        }
+
+        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.IsSaveOnlyHasPhone = this.IsSaveOnlyHasPhone.Checked;
+        }
+
+        private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
+        {
+            if (this.SdhInit) SetFilterPhoneInitial();
+        }
+
+        public void SetCfg(AppSettings cfg)
+        {
+            Username.Text = cfg.Username;
+            Password.Text = "";
+
+            FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
+            PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
+
+            if (string.IsNullOrEmpty(cfg.Password) == false) Password.Text = cfg.Password.DecryptRSA("SER_KEY_V1");
+            IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
+
+            IntervalListMin.Text = cfg.IntervalListMin.ToString();
+            IntervalListMax.Text = cfg.IntervalListMax.ToString();
+
+            IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
+            IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
+
+            IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
+            IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
+
+            FilterUrls.Text = cfg.FilterUrls;
+        }
+
+        public void TranslateForm()
+        {
+            var Fa = Sunny.UI.BaseConfig<CT>.Current;
+
+            this.Text = Fa.Options;
+            this.TabOptions.Text = Fa.Options;
+            this.TabFilters.Text = Fa.Filters;
+
+            this.LblLogin.Text = Fa.Login;
+            this.LblUsername.Text = Fa.Username;
+            this.LblPassword.Text = Fa.Password;
+            this.LblOptions.Text = Fa.Options;
+            this.IsSaveOnlyHasPhone.Text = Fa.IsSaveOnlyHasPhone;
+
+            this.LblInterval.Text = Fa.Interval;
+            this.LblIntervalList.Text = Fa.GetDetail;
+            this.LblIntervalNextPage.Text = Fa.NextPage;
+            this.LblIntervalDetail.Text = Fa.GetDetail;
+            this.LblSecond1.Text = this.LblSecond2.Text = this.LblSecond3.Text = Fa.Seconds;
+
+            this.LblFilterUrls.Text = Fa.FilterBlockedUrls;
+            this.BtnReset.Text = Fa.ResetDefault;
+        }
+
+        public void SetFilterPhoneInitial()
+        {
+            var filter = "";
+            try
+            {
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("懻", "");
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+
+                if (!string.IsNullOrEmpty(PhoneFormat.Text) && string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
+                {
+                    var strCode = StringHelper.GetBetween(PhoneFormat.Text, "⸛", "츾");
+                    if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
+                    {
+                        var Arrays = FilterPhoneInitial.Text.Split("뫐");
+                        var buffers = new List<string>();
+                        foreach (var buffer in Arrays) buffers.Add(strCode + buffer + "琨琨");
+                        filter = String.Join("됢됮", buffers);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                App.Debug("Error : " + ex.Message, "瑭瑚瑚瑇瑚");
+            }
+            this.FilterPhoneInitialInfo.Text = filter + "ઠમ" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
