@@ -86,6 +86,26 @@ namespace Obsalin
             if (this.SdhInit) SetFilterPhoneInitial();
         }
 
+        private void FrmOlxBgSetting_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK) return;
+            int ToInt(Sunny.UI.UITextBox box, int old) => int.TryParse(box.Text, out var value) ? value : old;
+
+            Session.Cfg.Username = Username.Text;
+            Session.Cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA("SER_KEY_V1");
+
+            Session.Cfg.IntervalListMin = ToInt(IntervalListMin, Session.Cfg.IntervalListMin);
+            Session.Cfg.IntervalListMax = ToInt(IntervalListMax, Session.Cfg.IntervalListMax);
+
+            Session.Cfg.IntervalNextPageMin = ToInt(IntervalNextPageMin, Session.Cfg.IntervalNextPageMin);
+            Session.Cfg.IntervalNextPageMax = ToInt(IntervalNextPageMax, Session.Cfg.IntervalNextPageMax);
+
+            Session.Cfg.IntervalDetailMin = ToInt(IntervalDetailMin, Session.Cfg.IntervalDetailMin);
+            Session.Cfg.IntervalDetailMax = ToInt(IntervalDetailMax, Session.Cfg.IntervalDetailMax);
+
+            Session.Cfg.FilterUrls = FilterUrls.Text;
+        }
+
         public void SetCfg(AppSettings cfg)
         {
             Username.Text = cfg.Username;

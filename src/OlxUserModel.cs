@@ -256,4 +256,12 @@ namespace Obsalin
         {
         }
     }
+
+    public class OlxUserImages
+    {
+    }
+
+    public class OlxShowroomAddress
+    {
+    }
 }
