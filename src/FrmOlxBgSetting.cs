@@ -144,7 +144,7 @@ namespace Obsalin
             this.IsSaveOnlyHasPhone.Text = Fa.IsSaveOnlyHasPhone;
 
             this.LblInterval.Text = Fa.Interval;
-            this.LblIntervalList.Text = Fa.GetDetail;
+            this.LblIntervalList.Text = Fa.GetList;
             this.LblIntervalNextPage.Text = Fa.NextPage;
             this.LblIntervalDetail.Text = Fa.GetDetail;
             this.LblSecond1.Text = this.LblSecond2.Text = this.LblSecond3.Text = Fa.Seconds;

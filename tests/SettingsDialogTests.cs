@@ -53,6 +53,7 @@ public class SettingsDialogTests
             Assert.Equal("a.example", Find<UITextBox>(form, "FilterUrls").Text);
             Assert.Equal(BaseConfig<CT>.Current.Username, Find<UILabel>(form, "LblUsername").Text);
             Assert.Equal(BaseConfig<CT>.Current.FilterBlockedUrls, Find<UILabel>(form, "LblFilterUrls").Text);
+            Assert.NotEqual(Find<UILabel>(form, "LblIntervalDetail").Text, Find<UILabel>(form, "LblIntervalList").Text);
         });
     }
 
