@@ -189,7 +189,7 @@ namespace Obsalin
             this.Controls.Add(this.Tab1);
             this.Controls.Add(this.BtnReset);
             this.Name = "FrmOlxBgSetting";
-            this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+            this.Load += new System.EventHandler(this.FrmOlxBgSetting_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmOlxBgSetting_FormClosed);
             this.Tab1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -63,7 +63,7 @@ namespace Obsalin
             if (this.SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmOlxBgSetting_Load(object sender, EventArgs e)
         {
             this.SetCfg(Session.Cfg);
             this.SdhInit = true;
