@@ -131,26 +131,26 @@ namespace Obsalin
 
         public void TranslateForm()
         {
-            var Fa = Sunny.UI.BaseConfig<CT>.Current;
+            var texts = Sunny.UI.BaseConfig<CT>.Current;
 
-            this.Text = Fa.Options;
-            this.TabOptions.Text = Fa.Options;
-            this.TabFilters.Text = Fa.Filters;
+            this.Text = texts.Options;
+            this.TabOptions.Text = texts.Options;
+            this.TabFilters.Text = texts.Filters;
 
-            this.LblLogin.Text = Fa.Login;
-            this.LblUsername.Text = Fa.Username;
-            this.LblPassword.Text = Fa.Password;
-            this.LblOptions.Text = Fa.Options;
-            this.IsSaveOnlyHasPhone.Text = Fa.IsSaveOnlyHasPhone;
+            this.LblLogin.Text = texts.Login;
+            this.LblUsername.Text = texts.Username;
+            this.LblPassword.Text = texts.Password;
+            this.LblOptions.Text = texts.Options;
+            this.IsSaveOnlyHasPhone.Text = texts.IsSaveOnlyHasPhone;
 
-            this.LblInterval.Text = Fa.Interval;
-            this.LblIntervalList.Text = Fa.GetList;
-            this.LblIntervalNextPage.Text = Fa.NextPage;
-            this.LblIntervalDetail.Text = Fa.GetDetail;
-            this.LblSecond1.Text = this.LblSecond2.Text = this.LblSecond3.Text = Fa.Seconds;
+            this.LblInterval.Text = texts.Interval;
+            this.LblIntervalList.Text = texts.GetList;
+            this.LblIntervalNextPage.Text = texts.NextPage;
+            this.LblIntervalDetail.Text = texts.GetDetail;
+            this.LblSecond1.Text = this.LblSecond2.Text = this.LblSecond3.Text = texts.Seconds;
 
-            this.LblFilterUrls.Text = Fa.FilterBlockedUrls;
-            this.BtnReset.Text = Fa.ResetDefault;
+            this.LblFilterUrls.Text = texts.FilterBlockedUrls;
+            this.BtnReset.Text = texts.ResetDefault;
         }
 
         public void SetFilterPhoneInitial()
@@ -166,10 +166,10 @@ namespace Obsalin
                     var strCode = StringHelper.GetBetween(PhoneFormat.Text, "⸛", "츾");
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        var Arrays = FilterPhoneInitial.Text.Split("뫐");
-                        var buffers = new List<string>();
-                        foreach (var buffer in Arrays) buffers.Add(strCode + buffer + "琨琨");
-                        filter = String.Join("됢됮", buffers);
+                        var initials = FilterPhoneInitial.Text.Split("뫐");
+                        var filters = new List<string>();
+                        foreach (var initial in initials) filters.Add(strCode + initial + "琨琨");
+                        filter = String.Join("됢됮", filters);
                     }
                 }
             }
