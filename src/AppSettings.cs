@@ -1,5 +1,3 @@
-using Obsalin;
-using Newtonsoft.Json;
 using System.Diagnostics;
 using static Module1;
 

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-using Newtonsoft.Json;
 using Sunny.UI;
 
 namespace Obsalin
